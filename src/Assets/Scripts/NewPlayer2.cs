@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class NewPlayer2 : MonoBehaviour {
+    void Update()
+    {
+        
+    }
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class SoundMainMEnue : MonoBehaviour {
+
+    public AudioClip Sound;
+
+	void Start () {
+
+        AudioSource.PlayClipAtPoint(Sound, transform.position, 0.2f);
+
+	}
+
+
+	void Update () {
+
+	}
+}
