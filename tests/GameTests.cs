@@ -63,8 +63,10 @@ public class GameTests
     [InlineData("Chicken", "1210,770", -6, -0.2, "matL")]
     [InlineData("Chicken", "1210,770", -7, 0, null)]
     [InlineData("Dragon", "A", -12, -0.2, "matL")]
-    [InlineData("Dragon", "D", -12, 0.2, "matR")]
-    [InlineData("Dragon", "D", -10, 0, null)]
+    [InlineData("Dragon", "D", -9, 0.2, "matR")]
+    [InlineData("Dragon", "D", 10, 0, null)]
+    [InlineData("Dragon", "410,790", -9, 0.2, "matR")]
+    [InlineData("Dragon", "810,790", -12, -0.2, "matL")]
     public void PlayersWalk(string name, string input, float x, float dx, string material)
     {
         var player = Place(name, x, 0);
@@ -158,11 +160,14 @@ public class GameTests
     }
 
     [Theory]
-    [InlineData("Rotate", -0.5, 0)]
-    [InlineData("HalfRotate", 0, -2.865)]
-    public void ObjectsTurn(string name, float y, float z)
+    [InlineData("Rotate", 0, -1, 0)]
+    [InlineData("HalfRotate", 0, 0, -5.73)]
+    [InlineData("HalfRotate", -199, 0, -199)]
+    public void ObjectsTurn(string name, float z0, float y, float z)
     {
         Program.Load("Level1");
+        Find(name).transform.eulerAngles.z = z0;
+        Program.Frame("");
         Program.Frame("");
         Assert.Equal(y, Find(name).transform.eulerAngles.y, 3);
         Assert.Equal(z, Find(name).transform.eulerAngles.z, 3);

@@ -12,14 +12,15 @@ public class HalfRotate : MonoBehaviour {
         if (direction)
         {
             transform.RotateAroundLocal(new Vector3(0, 0, 1), 0.5f * Time.deltaTime);
-            if (transform.rotation.x == 80)
+            // the angle about z, read in [-270, 90)
+            if ((transform.eulerAngles.z + 270) % 360 - 270 >= 80)
                 direction = false;
           
         }
         else
         {
             transform.RotateAroundLocal(new Vector3(0, 0, -1), 0.5f * Time.deltaTime);
-            if (transform.rotation.x == -200)
+            if ((transform.eulerAngles.z + 270) % 360 - 270 <= -200)
                 direction = true;
         }
 	}

@@ -76,7 +76,7 @@ public class Player2 : MonoBehaviour {
         else if (Input.GetKey(KeyCode.D) && transform.position.x <= 10.3)
         {
             
-                if (this.transform.position.x < -10)
+                if (this.transform.position.x < 10)
                 {
                     transform.Translate(horiz, 0f, 0f);
 
@@ -133,13 +133,13 @@ public class Player2 : MonoBehaviour {
 
             if (transform.position.x <= 10.3)
             {
-                if (this.transform.position.x < -10)
+                if (this.transform.position.x < 10)
                 {
                    Debug.Log("gwa el button");
-                    transform.Translate(-horiz, 0f, 0f);
+                    transform.Translate(horiz, 0f, 0f);
 
 
-                    renderer.material = matL;
+                    renderer.material = matR;
                 }
             }
 
@@ -148,10 +148,10 @@ public class Player2 : MonoBehaviour {
         {
             Debug.Log("gwa el shmaaaal");
 
-            transform.Translate(horiz, 0f, 0f);
+            transform.Translate(-horiz, 0f, 0f);
 
 
-            renderer.material = matR;
+            renderer.material = matL;
 
 
         }
