@@ -119,7 +119,7 @@ public class Player2 : MonoBehaviour {
 
     void OnGUI()
     {
-        if (GUI.RepeatButton(new Rect(Screen.width / 2 + -400, Screen.height / 2 + 100, 100, 100), BTNUpTexture, btnStyle))
+        if (GUI.RepeatButton(new Rect(Screen.width / 2 - 400, Screen.height / 2 + 100, 100, 100), BTNUpTexture, btnStyle))
         {
             renderer.material = matUp;
             jump = true;
@@ -128,7 +128,7 @@ public class Player2 : MonoBehaviour {
 
         }
 
-        if (GUI.RepeatButton(new Rect(Screen.width / 2 + -600, Screen.height / 2 + 200, 100, 100), BTNRightTexture, btnStyle))
+        if (GUI.RepeatButton(new Rect(Screen.width / 2 - 600, Screen.height / 2 + 200, 100, 100), BTNRightTexture, btnStyle))
         {
 
             if (transform.position.x <= 10.3)
@@ -144,7 +144,7 @@ public class Player2 : MonoBehaviour {
             }
 
         }
-        if (GUI.RepeatButton(new Rect(Screen.width / 2 + -200, Screen.height / 2 + 200, 100, 100), BTNLeftTexture, btnStyle))
+        if (GUI.RepeatButton(new Rect(Screen.width / 2 - 200, Screen.height / 2 + 200, 100, 100), BTNLeftTexture, btnStyle))
         {
             Debug.Log("gwa el shmaaaal");
 
